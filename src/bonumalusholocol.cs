@@ -65,8 +65,7 @@ public class bonumalusholocol : MonoBehaviour {
 		&& PlayerPrefs.GetInt("lvl1higscore") >= 99){
 			
 			Mcol2.material = CouleurCoeurMoin;
-			// The life penalty box reuses the 50 penalty box material.
-			Mcol22.material = CouleurBox50Moin;
+			Mcol22.material = CouleurBoxCoeurMoin;
 			Mcol222.material = CouleurHaloCoeurMoin;
 		}
 		
