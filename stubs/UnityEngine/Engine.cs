@@ -60,9 +60,7 @@ namespace UnityEngine {
 		internal static void Settle() {
 			foreach (KeyValuePair<Object, double> d in destroys.FindAll(d => d.Value <= time)) {
 				destroys.Remove(d);
-				GameObject g = d.Key as GameObject;
-				if (g != null) Remove(g);
-				else ((Component)d.Key).gameObject.components.Remove((Component)d.Key);
+				Remove((GameObject)d.Key);
 			}
 			if (loading) {
 				foreach (GameObject g in Objects) Remove(g);
