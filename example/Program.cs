@@ -67,7 +67,7 @@ public static class Program {
 		gaze.Arme2 = Add<Animator>("Blaster");
 		gaze.barrelEndG = gaze.Arme2.transform;
 		gaze.LaserPrefab = Engine.Prefab("Laser").AddComponent<Rigidbody>();
-		gaze.LaserPrefab.tag = "Plasma";
+		gaze.LaserPrefab.gameObject.tag = "Plasma";
 		gaze.LaserPrefab.gameObject.AddComponent<autodestruct>();
 		
 		Genebonusvie items = Add<Genebonusvie>("Items");
