@@ -62,7 +62,7 @@ public class Genebonusvie : MonoBehaviour {
 		//bonusscore en fonction des conditions de twisters
 		
 		if (Twisters.PermanentVariables.Twister==true){
-			Vector3 Bonu=new Vector3(UnityEngine.Random.Range(-1.7f,-1.7f),1,UnityEngine.Random.Range(-1.5f,-2f));
+			Vector3 Bonu=new Vector3(UnityEngine.Random.Range(-1.7f,1.7f),1,UnityEngine.Random.Range(-1.5f,-2f));
 		Instantiate(Bonusscore,Bonu,this.transform.rotation);
 		}
 		

@@ -71,10 +71,10 @@ public class GuiLocked2 : MonoBehaviour {
 	void FixedUpdate(){
 		
 		//le boutton holo1 passe sur "GO"
-		if(PlayerPrefs.GetInt("lvl1higscore") >= 49 
-		&& PlayerPrefs.GetInt("lvl2higscore") >= 49
-		&& PlayerPrefs.GetInt("lvl3higscore") >= 49
-		&& PlayerPrefs.GetInt("lvl4higscore") >= 49){//REUNIT LES 4 SCOREHIGHESTS
+		if(PlayerPrefs.GetInt("lvl1higscore") >= 50 
+		&& PlayerPrefs.GetInt("lvl2higscore") >= 50
+		&& PlayerPrefs.GetInt("lvl3higscore") >= 50
+		&& PlayerPrefs.GetInt("lvl4higscore") >= 50){//REUNIT LES 4 SCOREHIGHESTS
 			Boutonholo1.texture = Go;
 			k1ok = true;
 		}
@@ -84,10 +84,10 @@ public class GuiLocked2 : MonoBehaviour {
 		}
 		
 		//le boutton holo2 passe sur "GO"
-		if(PlayerPrefs.GetInt("lvl1higscore") >= 99 
-		&& PlayerPrefs.GetInt("lvl2higscore") >= 99
-		&& PlayerPrefs.GetInt("lvl3higscore") >= 99
-		&& PlayerPrefs.GetInt("lvl4higscore") >= 99){//REUNIT LES 4 SCOREHIGHESTS
+		if(PlayerPrefs.GetInt("lvl1higscore") >= 100 
+		&& PlayerPrefs.GetInt("lvl2higscore") >= 100
+		&& PlayerPrefs.GetInt("lvl3higscore") >= 100
+		&& PlayerPrefs.GetInt("lvl4higscore") >= 100){//REUNIT LES 4 SCOREHIGHESTS
 			Boutonholo2.texture = Go;
 			k2ok = true;
 		}
@@ -97,10 +97,10 @@ public class GuiLocked2 : MonoBehaviour {
 		}
 		
 		//le boutton holo3 passe sur "GO"
-		if(PlayerPrefs.GetInt("lvl1higscore") >= 199 
-		&& PlayerPrefs.GetInt("lvl2higscore") >= 199
-		&& PlayerPrefs.GetInt("lvl3higscore") >= 199
-		&& PlayerPrefs.GetInt("lvl4higscore") >= 199){//REUNIT LES 4 SCOREHIGHESTS
+		if(PlayerPrefs.GetInt("lvl1higscore") >= 200 
+		&& PlayerPrefs.GetInt("lvl2higscore") >= 200
+		&& PlayerPrefs.GetInt("lvl3higscore") >= 200
+		&& PlayerPrefs.GetInt("lvl4higscore") >= 200){//REUNIT LES 4 SCOREHIGHESTS
 			Boutonholo3.texture = Go;
 			k3ok = true;
 		}
@@ -110,10 +110,10 @@ public class GuiLocked2 : MonoBehaviour {
 		}
 		
 		//le boutton holo4 passe sur "GO"
-		if(PlayerPrefs.GetInt("lvl1higscore") >= 399 
-		&& PlayerPrefs.GetInt("lvl2higscore") >= 399
-		&& PlayerPrefs.GetInt("lvl3higscore") >= 399
-		&& PlayerPrefs.GetInt("lvl4higscore") >= 399){//REUNIT LES 4 SCOREHIGHESTS
+		if(PlayerPrefs.GetInt("lvl1higscore") >= 400 
+		&& PlayerPrefs.GetInt("lvl2higscore") >= 400
+		&& PlayerPrefs.GetInt("lvl3higscore") >= 400
+		&& PlayerPrefs.GetInt("lvl4higscore") >= 400){//REUNIT LES 4 SCOREHIGHESTS
 			Boutonholo4.texture = Go;
 			k4ok = true;
 		}

@@ -175,6 +175,7 @@ public class LaserMenu2 : MonoBehaviour {
 			OkMonde4 = false;
 			
 			anims.SetBool("PlayOk",false);
+			Start ();
 			}
 		
 	}//fin du onTrigger

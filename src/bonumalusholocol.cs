@@ -44,10 +44,10 @@ public class bonumalusholocol : MonoBehaviour {
 	
 	
 		//50-
-		if(PlayerPrefs.GetInt("lvl4higscore") >= 49 
-		&& PlayerPrefs.GetInt("lvl3higscore") >= 49
-		&& PlayerPrefs.GetInt("lvl2higscore") >= 49
-		&& PlayerPrefs.GetInt("lvl1higscore") >= 49){
+		if(PlayerPrefs.GetInt("lvl4higscore") >= 50 
+		&& PlayerPrefs.GetInt("lvl3higscore") >= 50
+		&& PlayerPrefs.GetInt("lvl2higscore") >= 50
+		&& PlayerPrefs.GetInt("lvl1higscore") >= 50){
 			
 			Mcol1.material = CouleurBox50Moin;
 			Mcol11.material = CouleurHalo50Moin;
@@ -59,10 +59,10 @@ public class bonumalusholocol : MonoBehaviour {
 		}
 		
 		//VIE-
-		if(PlayerPrefs.GetInt("lvl4higscore") >= 99
-		&& PlayerPrefs.GetInt("lvl3higscore") >= 99
-		&& PlayerPrefs.GetInt("lvl2higscore") >= 99
-		&& PlayerPrefs.GetInt("lvl1higscore") >= 99){
+		if(PlayerPrefs.GetInt("lvl4higscore") >= 100
+		&& PlayerPrefs.GetInt("lvl3higscore") >= 100
+		&& PlayerPrefs.GetInt("lvl2higscore") >= 100
+		&& PlayerPrefs.GetInt("lvl1higscore") >= 100){
 			
 			Mcol2.material = CouleurCoeurMoin;
 			Mcol22.material = CouleurBoxCoeurMoin;
@@ -76,10 +76,10 @@ public class bonumalusholocol : MonoBehaviour {
 		}
 		
 		//50+
-		if(PlayerPrefs.GetInt("lvl4higscore") >= 199
-		&& PlayerPrefs.GetInt("lvl3higscore") >= 199
-		&& PlayerPrefs.GetInt("lvl2higscore") >= 199
-		&& PlayerPrefs.GetInt("lvl1higscore") >= 199){
+		if(PlayerPrefs.GetInt("lvl4higscore") >= 200
+		&& PlayerPrefs.GetInt("lvl3higscore") >= 200
+		&& PlayerPrefs.GetInt("lvl2higscore") >= 200
+		&& PlayerPrefs.GetInt("lvl1higscore") >= 200){
 			
 			Mcol3.material = CouleurBox50Plus;
 			Mcol33.material = CouleurHalo50Plus;
@@ -91,10 +91,10 @@ public class bonumalusholocol : MonoBehaviour {
 		}
 		
 		//VIE+
-		if(PlayerPrefs.GetInt("lvl4higscore") >= 399
-		&& PlayerPrefs.GetInt("lvl3higscore") >= 399
-		&& PlayerPrefs.GetInt("lvl2higscore") >= 399
-		&& PlayerPrefs.GetInt("lvl1higscore") >= 399){
+		if(PlayerPrefs.GetInt("lvl4higscore") >= 400
+		&& PlayerPrefs.GetInt("lvl3higscore") >= 400
+		&& PlayerPrefs.GetInt("lvl2higscore") >= 400
+		&& PlayerPrefs.GetInt("lvl1higscore") >= 400){
 			
 			Mcol4.material = CouleurBoxCoeurPlus;
 			Mcol44.material = CouleurCoeurPlus;

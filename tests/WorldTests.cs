@@ -154,7 +154,7 @@ public class WorldTests : Play {
 			Assert.Equal(1, GameObject.Find(kind).transform.position.y);
 		}
 		Assert.InRange(GameObject.Find("Malusscore").transform.position.x, -2f, -1.5f);
-		Assert.Equal(-1.7f, GameObject.Find("Bonusscore").transform.position.x);
+		Assert.InRange(GameObject.Find("Bonusscore").transform.position.x, -1.7f, 1.7f);
 		Assert.InRange(GameObject.Find("Bonusscore").transform.position.z, -2f, -1.5f);
 	}
 	
